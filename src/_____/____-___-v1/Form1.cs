@@ -10,9 +10,9 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;//SharpZipLib
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using System.Runtime.InteropServices;
-using _Excel = Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace 卷内封面打印
 {
@@ -800,7 +800,7 @@ namespace 卷内封面打印
 
         private void LoadDat()
         {
-            string allSettingPath = System.Windows.Forms.Application.StartupPath + "\\setting.ini";
+            string allSettingPath = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "setting.ini";
             if (File.Exists(allSettingPath))
             {
                 FileStream fs = new FileStream(allSettingPath, FileMode.Open);
