@@ -324,7 +324,7 @@ namespace 卷内封面打印
             string excelFile = this.txtExcelDir.Text;
             string imageDir = this.txtImageDir.Text;
             long allLength = 0;
-            string mdbFileSrc = System.Windows.Forms.Application.StartupPath + "\\" + Path.GetFileName(excelFile);
+            string mdbFileSrc = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + Path.GetFileName(excelFile);
             ArrayList newDH = new ArrayList();
             DirectoryInfo paretnDir = new DirectoryInfo(imageDir);
             DirectoryInfo[] childDir = paretnDir.GetDirectories();
@@ -349,7 +349,7 @@ namespace 卷内封面打印
                     if (allLength > limitFileSize * 1024L * 1024)
                     {
                         ShowInfo("将数据折分......", 2);
-                        outZipFileName = outDir + "\\" + outZipNum.ToString() + ".zip";
+                        outZipFileName = outDir + Path.DirectorySeparatorChar + outZipNum.ToString() + ".zip";
                         //准备MDB
                         File.Copy(excelFile, mdbFileSrc, true);
                         System.Windows.Forms.Application.DoEvents();
@@ -371,7 +371,7 @@ namespace 卷内封面打印
             }
             ShowInfo("最后一次数据折分......", 2);
             //最后一个
-            outZipFileName = outDir + "\\" + outZipNum.ToString() + ".zip";
+            outZipFileName = outDir + Path.DirectorySeparatorChar + outZipNum.ToString() + ".zip";
             //准备MDB
             File.Copy(excelFile, mdbFileSrc, true);
             //更新MDB
@@ -394,7 +394,7 @@ namespace 卷内封面打印
             //newDH是要保留的，也就是删除mdb中其他的
             for (int i = 0; i < newDH.Count; i++)
             {
-                string currArr = newDH[i].ToString().Substring(newDH[i].ToString().LastIndexOf("\\") + 1);
+                string currArr = newDH[i].ToString().Substring(newDH[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 //currArr:文件夹名称（档号）
                 newDH2.Add(currArr);
             }
@@ -470,12 +470,12 @@ namespace 卷内封面打印
         //数据写入EXCEL
         public void writeToExcel(DataSet newANDS, DataSet newJNDS, ArrayList newDH, int beginNum)
         {
-            string oldDir = System.Windows.Forms.Application.StartupPath + "\\template.xls";
+            string oldDir = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "template.xls";
             ShowInfo(" 拆分文件名【" + beginNum.ToString() + ".xls】", 1);
             string colStringA1Z1 = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
             string colJN = beginNum.ToString();
             string fileNameExcel = this.txtOutDir.Text +
-                "\\" + colJN + System.IO.Path.GetExtension(oldDir);
+                Path.DirectorySeparatorChar + colJN + System.IO.Path.GetExtension(oldDir);
             File.Copy(oldDir, fileNameExcel, true);
             app = new ApplicationClass();
             wb = app.Workbooks.Open(fileNameExcel, false, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
@@ -495,7 +495,7 @@ namespace 卷内封面打印
                 progressBar1.Visible = true;
                 progressBar1.Value = (g + 1) * 100 / newDH.Count;
                 //根据文件夹名字得到档号
-                string newLine = newDH[g].ToString().Substring(newDH[g].ToString().LastIndexOf("\\") + 1);
+                string newLine = newDH[g].ToString().Substring(newDH[g].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 string filterDH = newLine.Replace("'", "''");
                 DataRow[] drs = newANDS.Tables[0].Select("F20='" + filterDH + "'");
                 if (drs.Length > 0)
@@ -606,7 +606,7 @@ namespace 卷内封面打印
                             }
                         }
                         //附件
-                        string fjPath = txtImageDir.Text + "\\" + jnds[j][colStringA1Z1.IndexOf("J")].ToString();
+                        string fjPath = txtImageDir.Text + Path.DirectorySeparatorChar + jnds[j][colStringA1Z1.IndexOf("J")].ToString();
                         if (!System.IO.File.Exists(fjPath))
                             ShowInfo("在案卷目录【sheet2】表格中档号【" + newLine + "】的J列数据，在实际图像中未找到", 3);
                         //顺序号对比
@@ -820,7 +820,7 @@ namespace 卷内封面打印
         }
         private void SaveDat()
         {
-            string allSettingPath = System.Windows.Forms.Application.StartupPath + "\\setting.ini";
+            string allSettingPath = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "setting.ini";
             if (File.Exists(allSettingPath))
             {
                 FileStream fs = new FileStream(allSettingPath, FileMode.Create);
@@ -875,9 +875,9 @@ namespace 卷内封面打印
                     byte[] buffer = new byte[fileStream.Length];
                     fileStream.Read(buffer, 0, buffer.Length);
                     //实例化一个ZipEntry，这里需要指定在压缩文件中的路径：上级文件夹名\文件名
-                    string path = file.Substring(0, file.LastIndexOf("\\"));
+                    string path = file.Substring(0, file.LastIndexOf(Path.DirectorySeparatorChar));
                     string path1 = Path.GetFileName(file);
-                    path = path.Substring(path.LastIndexOf("\\") + 1) + "\\" + path1;
+                    path = path.Substring(path.LastIndexOf(Path.DirectorySeparatorChar) + 1) + Path.DirectorySeparatorChar + path1;
                     ZipEntry entry = new ZipEntry(path);
 
                     entry.DateTime = DateTime.Now;
