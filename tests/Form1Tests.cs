@@ -47,8 +47,14 @@ namespace 卷内封面打印.Tests
                 form.Show();
                 Field(form, "txtExcelDir").Text = mdb;
                 Field(form, "txtImageDir").Text = images;
+                Field(form, "txtOutDir").Text = Path.Combine(outDir, "missing");
+                foreach (string size in new[] { "10", "1" })
+                {
+                    Field(form, "txtZipSize").Text = size;
+                    Assert.Throws<DirectoryNotFoundException>(() => ((Button)Field(form, "button4")).PerformClick());
+                    Assert.Equal(rows.OrderBy(n => n), Rows(mdb));
+                }
                 Field(form, "txtOutDir").Text = outDir;
-                Field(form, "txtZipSize").Text = "1";
                 var timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {

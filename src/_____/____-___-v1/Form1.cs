@@ -352,14 +352,20 @@ namespace 卷内封面打印
                         outZipFileName = outDir + Path.DirectorySeparatorChar + outZipNum.ToString() + ".zip";
                         //准备MDB
                         File.Copy(excelFile, mdbFileSrc, true);
-                        System.Windows.Forms.Application.DoEvents();
-                        //更新MDB
-                        this.writeToMDB(excelFile, newDH);
-                        newDH.Add(excelFile);
-                        //压缩
-                        this.convertToZIP(newDH, outZipFileName);
-                        //恢复原来的mdb
-                        File.Copy(mdbFileSrc, excelFile, true);
+                        try
+                        {
+                            System.Windows.Forms.Application.DoEvents();
+                            //更新MDB
+                            this.writeToMDB(excelFile, newDH);
+                            newDH.Add(excelFile);
+                            //压缩
+                            this.convertToZIP(newDH, outZipFileName);
+                        }
+                        finally
+                        {
+                            //恢复原来的mdb
+                            File.Copy(mdbFileSrc, excelFile, true);
+                        }
                         outZipNum = outZipNum + 1;
                         newDH.Clear();
                         allLength = GetDirectoryLength(childDir[i].FullName);
@@ -374,13 +380,19 @@ namespace 卷内封面打印
             outZipFileName = outDir + Path.DirectorySeparatorChar + outZipNum.ToString() + ".zip";
             //准备MDB
             File.Copy(excelFile, mdbFileSrc, true);
-            //更新MDB
-            this.writeToMDB(excelFile, newDH);
-            newDH.Add(excelFile);
-            //压缩
-            this.convertToZIP(newDH, outZipFileName);
-            //恢复原来的mdb
-            File.Copy(mdbFileSrc, excelFile, true);
+            try
+            {
+                //更新MDB
+                this.writeToMDB(excelFile, newDH);
+                newDH.Add(excelFile);
+                //压缩
+                this.convertToZIP(newDH, outZipFileName);
+            }
+            finally
+            {
+                //恢复原来的mdb
+                File.Copy(mdbFileSrc, excelFile, true);
+            }
             System.GC.Collect();
 
             ShowInfo("生成全部完成，请检查", 1);
