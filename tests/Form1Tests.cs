@@ -19,7 +19,7 @@ namespace 卷内封面打印.Tests
             using (var form = new Form1())
             {
                 form.Show();
-                Assert.Equal("/data/a.mdb", Field(form, "txtExcelDir").Text);
+                Assert.Equal("/data/a.mdb", Field(form, "txtMdbFile").Text);
                 Assert.Equal("/data/images", Field(form, "txtImageDir").Text);
                 Assert.Equal("/data/out", Field(form, "txtOutDir").Text);
             }
@@ -45,7 +45,7 @@ namespace 卷内封面打印.Tests
             using (var form = new Form1())
             {
                 form.Show();
-                Field(form, "txtExcelDir").Text = mdb;
+                Field(form, "txtMdbFile").Text = mdb;
                 Field(form, "txtImageDir").Text = images;
                 Field(form, "txtOutDir").Text = Path.Combine(outDir, "missing");
                 foreach (string size in new[] { "10", "1" })

@@ -40,7 +40,7 @@ namespace 卷内封面打印
             this.button2 = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
             this.txtOutDir = new System.Windows.Forms.TextBox();
-            this.txtExcelDir = new System.Windows.Forms.TextBox();
+            this.txtMdbFile = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.tabControl1.SuspendLayout();
@@ -81,7 +81,7 @@ namespace 卷内封面打印
             this.tabPage1.Controls.Add(this.button2);
             this.tabPage1.Controls.Add(this.button1);
             this.tabPage1.Controls.Add(this.txtOutDir);
-            this.tabPage1.Controls.Add(this.txtExcelDir);
+            this.tabPage1.Controls.Add(this.txtMdbFile);
             this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.label4);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
@@ -203,12 +203,12 @@ namespace 卷内封面打印
             this.txtOutDir.Size = new System.Drawing.Size(383, 21);
             this.txtOutDir.TabIndex = 61;
             // 
-            // txtExcelDir
+            // txtMdbFile
             // 
-            this.txtExcelDir.Location = new System.Drawing.Point(88, 20);
-            this.txtExcelDir.Name = "txtExcelDir";
-            this.txtExcelDir.Size = new System.Drawing.Size(384, 21);
-            this.txtExcelDir.TabIndex = 62;
+            this.txtMdbFile.Location = new System.Drawing.Point(88, 20);
+            this.txtMdbFile.Name = "txtMdbFile";
+            this.txtMdbFile.Size = new System.Drawing.Size(384, 21);
+            this.txtMdbFile.TabIndex = 62;
             // 
             // label2
             // 
@@ -255,7 +255,7 @@ namespace 卷内封面打印
         private System.Windows.Forms.RichTextBox richTextBox1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.TextBox txtExcelDir;
+        private System.Windows.Forms.TextBox txtMdbFile;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button button4;

@@ -27,7 +27,7 @@ namespace 卷内封面打印
                                                     ref int sectorsPerCluster,
                                                     ref int bytesPerSector,
                                                     ref int numberOfFreeClusters,
-                                                    ref int totalNumbeOfClusters);
+                                                    ref int totalNumberOfClusters);
         private object missing = Missing.Value;
         private Microsoft.Office.Interop.Excel.Application app = null;
         private Microsoft.Office.Interop.Excel.Workbook wb = null;
@@ -59,11 +59,11 @@ namespace 卷内封面打印
         {
             OpenFileDialog aofd = new OpenFileDialog();
             aofd.Filter = "MDB|*.mdb";
-            aofd.FileName = this.txtExcelDir.Text;
+            aofd.FileName = this.txtMdbFile.Text;
             if (aofd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 //直接赋值
-                this.txtExcelDir.Text = aofd.FileName;
+                this.txtMdbFile.Text = aofd.FileName;
             }
         }
         /// <summary>
@@ -321,13 +321,13 @@ namespace 卷内封面打印
             this.progressBar2.Value = 0;
             richTextBox1.Clear();
             string outDir = this.txtOutDir.Text;
-            string excelFile = this.txtExcelDir.Text;
+            string mdbFile = this.txtMdbFile.Text;
             string imageDir = this.txtImageDir.Text;
             long allLength = 0;
-            string mdbFileSrc = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + Path.GetFileName(excelFile);
+            string mdbFileSrc = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + Path.GetFileName(mdbFile);
             ArrayList newDH = new ArrayList();
-            DirectoryInfo paretnDir = new DirectoryInfo(imageDir);
-            DirectoryInfo[] childDir = paretnDir.GetDirectories();
+            DirectoryInfo parentDir = new DirectoryInfo(imageDir);
+            DirectoryInfo[] childDir = parentDir.GetDirectories();
             int outZipNum = 1;
             string outZipFileName = string.Empty;
             int limitFileSize = int.Parse(this.txtZipSize.Text);
@@ -351,20 +351,20 @@ namespace 卷内封面打印
                         ShowInfo("将数据折分......", 2);
                         outZipFileName = outDir + Path.DirectorySeparatorChar + outZipNum.ToString() + ".zip";
                         //准备MDB
-                        File.Copy(excelFile, mdbFileSrc, true);
+                        File.Copy(mdbFile, mdbFileSrc, true);
                         try
                         {
                             System.Windows.Forms.Application.DoEvents();
                             //更新MDB
-                            this.writeToMDB(excelFile, newDH);
-                            newDH.Add(excelFile);
+                            this.writeToMDB(mdbFile, newDH);
+                            newDH.Add(mdbFile);
                             //压缩
                             this.convertToZIP(newDH, outZipFileName);
                         }
                         finally
                         {
                             //恢复原来的mdb
-                            File.Copy(mdbFileSrc, excelFile, true);
+                            File.Copy(mdbFileSrc, mdbFile, true);
                         }
                         outZipNum = outZipNum + 1;
                         newDH.Clear();
@@ -379,19 +379,19 @@ namespace 卷内封面打印
             //最后一个
             outZipFileName = outDir + Path.DirectorySeparatorChar + outZipNum.ToString() + ".zip";
             //准备MDB
-            File.Copy(excelFile, mdbFileSrc, true);
+            File.Copy(mdbFile, mdbFileSrc, true);
             try
             {
                 //更新MDB
-                this.writeToMDB(excelFile, newDH);
-                newDH.Add(excelFile);
+                this.writeToMDB(mdbFile, newDH);
+                newDH.Add(mdbFile);
                 //压缩
                 this.convertToZIP(newDH, outZipFileName);
             }
             finally
             {
                 //恢复原来的mdb
-                File.Copy(mdbFileSrc, excelFile, true);
+                File.Copy(mdbFileSrc, mdbFile, true);
             }
             System.GC.Collect();
 
@@ -457,13 +457,13 @@ namespace 卷内封面打印
         }
 
         //转换 ZIP
-        public void convertToZIP(ArrayList newD, string outFile)
+        public void convertToZIP(ArrayList newDH, string outFile)
         {
             ZipOutputStream outstream = new ZipOutputStream(File.Create(outFile));
             outstream.SetLevel(6);//压缩质量和压缩速度的平衡点；设置压缩质量级别（0-9）； 
-            for (int i = 0; i < newD.Count; i++)
+            for (int i = 0; i < newDH.Count; i++)
             {
-                string file = newD[i].ToString();
+                string file = newDH[i].ToString();
                 if (Directory.Exists(file))
                 {
                     zip(file, outstream);
@@ -482,13 +482,13 @@ namespace 卷内封面打印
         //数据写入EXCEL
         public void writeToExcel(DataSet newANDS, DataSet newJNDS, ArrayList newDH, int beginNum)
         {
-            string oldDir = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "template.xls";
+            string templateFile = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + "template.xls";
             ShowInfo(" 拆分文件名【" + beginNum.ToString() + ".xls】", 1);
             string colStringA1Z1 = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
             string colJN = beginNum.ToString();
             string fileNameExcel = this.txtOutDir.Text +
-                Path.DirectorySeparatorChar + colJN + System.IO.Path.GetExtension(oldDir);
-            File.Copy(oldDir, fileNameExcel, true);
+                Path.DirectorySeparatorChar + colJN + System.IO.Path.GetExtension(templateFile);
+            File.Copy(templateFile, fileNameExcel, true);
             app = new ApplicationClass();
             wb = app.Workbooks.Open(fileNameExcel, false, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
             app.Visible = false;
@@ -747,10 +747,10 @@ namespace 卷内封面打印
             //递归读取子文件夹
             DirectoryInfo d = new DirectoryInfo(path);
 
-            string fulName = string.Empty;
+            string fullName = string.Empty;
             try
             {
-                fulName = d.FullName;//文件夹名称，用于错误输出
+                fullName = d.FullName;//文件夹名称，用于错误输出
 
                 FileInfo[] fis = d.GetFiles();
                 DirectoryInfo[] dis = d.GetDirectories();
@@ -765,7 +765,7 @@ namespace 卷内封面打印
             }
             catch (Exception)
             {
-                ShowInfo(fulName + "文件夹下存在不能读取的数据，请检查", 3);
+                ShowInfo(fullName + "文件夹下存在不能读取的数据，请检查", 3);
             }
 
             return FileList;
@@ -819,7 +819,7 @@ namespace 卷内封面打印
                 StreamReader sr = new StreamReader(fs, System.Text.Encoding.UTF8);
                 try
                 {
-                    this.txtExcelDir.Text = sr.ReadLine().Trim();
+                    this.txtMdbFile.Text = sr.ReadLine().Trim();
                     this.txtImageDir.Text = sr.ReadLine().Trim();
                     this.txtOutDir.Text = sr.ReadLine().Trim();
                 }
@@ -839,7 +839,7 @@ namespace 卷内封面打印
                 StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                 try
                 {
-                    sw.WriteLine(this.txtExcelDir.Text);
+                    sw.WriteLine(this.txtMdbFile.Text);
                     sw.WriteLine(this.txtImageDir.Text);
                     sw.WriteLine(this.txtOutDir.Text);
                 }
