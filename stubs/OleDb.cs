@@ -40,7 +40,7 @@ namespace System.Data.OleDb
         public object ExecuteScalar()
         {
             object value = inner.ExecuteScalar();
-            return value is long number ? (object)checked((int)number) : value;
+            return value is long number ? checked((int)number) : value;
         }
 
         public OleDbDataReader ExecuteReader() { return new OleDbDataReader(inner.ExecuteReader()); }

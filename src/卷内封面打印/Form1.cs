@@ -700,7 +700,7 @@ namespace 卷内封面打印
                 string char2 = ((char)('A' + (srcDataTable.Columns.Count - 1) % 26)).ToString();//26进制，第二位
                 string lastChar = char1 + char2;//列名，26进制
                 
-                Excel.Range range = (Excel.Range)worksheet.get_Range(firstChar + "1", lastChar + (srcDataTable.Rows.Count + 1).ToString());
+                Excel.Range range = worksheet.get_Range(firstChar + "1", lastChar + (srcDataTable.Rows.Count + 1).ToString());
                
                 range.Value2 = objData;
                 range.EntireColumn.AutoFit();//设置所有有单元格自动调整宽度  
